@@ -1,0 +1,28 @@
+using System;
+using Microsoft.AspNetCore.Mvc;
+using Volo.Abp.AspNetCore.Mvc.Localization;
+using Volo.Abp.Data;
+using Zalvotia.Ics.Roller.Web.Pages.Roller;
+using Zalvotia.Ics.Roller.Enums;
+using Zalvotia.Ics.Roller.Web.Pages.Roller.WorkOrders.RollerWorkOrder.ViewModels;
+using Microsoft.AspNetCore.Authorization;
+using Zalvotia.Ics.Roller.WorkOrders;
+
+namespace Zalvotia.Ics.Roller.Web.Pages.Roller.WorkOrders;
+
+/// <summary>
+/// 工单模态框
+/// </summary>
+public class RollerWorkOrderPageModal:RollerPageModel
+{
+    /// <summary>
+    /// 工单ID
+    /// </summary>
+    [BindProperty(SupportsGet = true), HiddenInput]
+    public Guid WorkOrderId { get; set; }
+
+    /// <summary>
+    /// 图层显示项
+    /// </summary>
+    public RollerLayerIndex CurrentLayerIndex { get; set; }
+}
