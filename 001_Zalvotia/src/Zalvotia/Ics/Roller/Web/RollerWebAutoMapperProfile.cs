@@ -1,6 +1,5 @@
 using System.IO;
 using Volo.Abp.Collections;
-using Volo.Abp.Data;
 using Zalvotia.Ics.Roller.Bases.Dtos;
 using AutoMapper;
 using Zalvotia.Ics.Roller.Bases.Dtos;

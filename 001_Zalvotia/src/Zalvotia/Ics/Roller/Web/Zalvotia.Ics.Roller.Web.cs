@@ -5,7 +5,6 @@ using Volo.Abp.UI.Navigation;
 using Volo.Abp.VirtualFileSystem;
 using Zalvotia.Ics.Theme.Home;
 using Microsoft.Extensions.DependencyInjection;
-using Volo.Abp.Data;
 using Volo.Abp.ObjectMapping;
 using Volo.Abp.AutoMapper;
 using Zalvotia.Ics.Roller.Bases.Dtos;

@@ -1,4 +1,3 @@
-using Zalvotia.Ics.Theme.Home.Pages.Home;
 using Microsoft.AspNetCore.Mvc.RazorPages;
  
 namespace Zalvotia.Ics.Roller.Web.Pages.Roller

@@ -1,7 +1,6 @@
 using System;
 using Microsoft.AspNetCore.Mvc;
 using Volo.Abp.AspNetCore.Mvc.Localization;
-using Volo.Abp.Data;
 using Zalvotia.Ics.Roller.Web.Pages.Roller;
 using Zalvotia.Ics.Roller.Enums;
 using Zalvotia.Ics.Roller.Web.Pages.Roller.WorkOrders.RollerWorkOrder.ViewModels;
@@ -25,4 +24,10 @@ public class RollerWorkOrderPageModal:RollerPageModel
     /// 图层显示项
     /// </summary>
     public RollerLayerIndex CurrentLayerIndex { get; set; }
+
+    /// <summary>
+    /// 工单表单
+    /// </summary>
+    [BindProperty]
+    public CreateEditRollerWorkOrderViewModel ViewModel { get; set; }
 }

@@ -5,7 +5,6 @@ using System;
 using System.Threading.Tasks;
 using Zalvotia.Ics.Roller.Bases;
 using Zalvotia.Ics.Roller.Bases.Dtos;
-using Zalvotia.Ics.Roller.Commons;
 
 namespace Zalvotia.Ics.Roller.Web.Pages.Roller.Bases.EngineeringVehicle
 {

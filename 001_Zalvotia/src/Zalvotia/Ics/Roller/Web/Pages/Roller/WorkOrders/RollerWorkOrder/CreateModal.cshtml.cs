@@ -19,7 +19,7 @@ namespace Zalvotia.Ics.Roller.Web.Pages.Roller.WorkOrders.RollerWorkOrder;
 /// Only signed-in users may open or submit the create modal.
 /// </summary>
 [Authorize]
-public class CreateModalModel : RollerWorkOrderModal
+public class CreateModalModel : RollerWorkOrderPageModal
 {
     private readonly IRollerWorkOrderAppService _service;
 

@@ -8,7 +8,7 @@ using Volo.Abp.Application.Dtos;
 namespace Zalvotia.Ics.Roller.Web.Pages.Roller.Alarms.AlarmRecord.ViewModels
 {
     // 用于新建编辑时，传参
-    public class CreateEditRollerAlarmRecordViewModel
+    public partial class CreateEditRollerAlarmRecordViewModel
     {
         [Display(Name = "AlarmRecordWorkOrderId")]
         public Guid WorkOrderId { get; set; }

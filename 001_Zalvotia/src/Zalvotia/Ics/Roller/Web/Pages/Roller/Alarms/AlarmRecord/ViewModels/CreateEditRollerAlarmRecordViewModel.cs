@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Zalvotia.Ics.Roller.Resources;
-using Zalvotia.Ics.Roller.Commons;
 using Zalvotia.Ics.Roller.Alarms;
 using Microsoft.AspNetCore.Mvc;
 using Zalvotia.Ics.Roller.Alarms.Dtos;
@@ -11,15 +9,9 @@ namespace Zalvotia.Ics.Roller.Web.Pages.Roller.Alarms.AlarmRecord.ViewModels
     /// <summary>
     /// Alarm record fields shown and posted by the close modal.
     /// </summary>
-    public class CreateEditRollerAlarmRecordViewModel
+    public partial class CreateEditRollerAlarmRecordViewModel
     {
-        public DateTime AlarmTime { get; set; }
-        public double K { get; set; }
-        public bool IsClosed { get; set; }
-        public DateTime? CloseTime { get; set; }
-        public Guid? CloserId { get; set; }
-
-        public string? CloserName { get; set; }
+        // AlarmTime, K, IsClosed, CloseTime, CloserId and CloserName are declared in the other part.
         public string? Remark { get; set; }
     }
 }

@@ -1,6 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Zalvotia.Ics.Roller.Resources;
-using Zalvotia.Ics.Roller.Commons;
 using Zalvotia.Ics.Roller.Bases;
 using Microsoft.AspNetCore.Mvc;
 using Zalvotia.Ics.Roller.Bases.Dtos;
