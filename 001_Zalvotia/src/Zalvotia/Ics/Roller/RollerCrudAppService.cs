@@ -30,13 +30,15 @@ public abstract class RollerCrudAppService<TEntity, TDto, TCreateUpdateDto> : Ap
 
     public virtual async Task<TDto> CreateAsync(TCreateUpdateDto input)
     {
-        var entity = ObjectMapper.Map<TCreateUpdateDto, TEntity>(input);
+        var entity = MapToEntity(input);
         DbContext.Add(entity);
         return await SaveAsync(entity);
     }
 
     public virtual async Task<TDto> UpdateAsync(Guid id, TCreateUpdateDto input) =>
         await SaveAsync(ObjectMapper.Map(input, await FindAsync(id)));
+
+    protected virtual TEntity MapToEntity(TCreateUpdateDto input) => ObjectMapper.Map<TCreateUpdateDto, TEntity>(input);
 
     protected async Task<TEntity> FindAsync(Guid id) =>
         await DbContext.Set<TEntity>().FindAsync(id) ?? throw new EntityNotFoundException(typeof(TEntity), id);

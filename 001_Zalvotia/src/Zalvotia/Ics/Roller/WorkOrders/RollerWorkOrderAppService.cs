@@ -27,12 +27,14 @@ public class RollerWorkOrderAppService
         ObjectMapper.Map<RollerWorkOrder, RollerWorkOrderDto>(await TenantWorkOrders.FirstOrDefaultAsync()
             ?? throw new EntityNotFoundException(typeof(RollerWorkOrder)));
 
-    public override async Task<RollerWorkOrderDto> CreateAsync(CreateUpdateRollerWorkOrderDto input)
+    /// <summary>
+    /// A new work order belongs to the current tenant.
+    /// </summary>
+    protected override RollerWorkOrder MapToEntity(CreateUpdateRollerWorkOrderDto input)
     {
-        var workOrder = ObjectMapper.Map<CreateUpdateRollerWorkOrderDto, RollerWorkOrder>(input);
+        var workOrder = base.MapToEntity(input);
         workOrder.TenantId = _currentTenant.Id;
-        DbContext.Add(workOrder);
-        return await SaveAsync(workOrder);
+        return workOrder;
     }
 
     public Task<ListResultDto<RollerWorkOrderDto>> GetListAsync() => ListAsync(TenantWorkOrders);
