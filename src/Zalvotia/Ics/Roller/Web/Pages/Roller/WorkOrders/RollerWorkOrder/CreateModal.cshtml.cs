@@ -32,9 +32,9 @@ public class CreateModalModel : RollerWorkOrderPageModal
     {
         // The posted form is bound into ViewModel by the base class and converted to the create
         // DTO here; the service does the validation and persistence.
-        var viewModel = ObjectMapper.Map<CreateEditRollerWorkOrderViewModel, CreateUpdateRollerWorkOrderDto>(base.ViewModel);
+        var dto = ObjectMapper.Map<CreateEditRollerWorkOrderViewModel, CreateUpdateRollerWorkOrderDto>(ViewModel);
 
-        await _service.CreateAsync(viewModel);
+        await _service.CreateAsync(dto);
 
         // NoContent tells the modal's script the save succeeded without sending back a page.
         return NoContent();
