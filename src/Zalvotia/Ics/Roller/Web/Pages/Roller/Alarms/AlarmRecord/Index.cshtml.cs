@@ -57,8 +57,6 @@ namespace Zalvotia.Ics.Roller.Web.Pages.Roller.Alarms.AlarmRecord
                 StartAlarmTime = DateTime.Today.AddMonths(-1).AddDays(1),
                 EndAlarmTime = DateTime.Today
             };
-            
-            await Task.CompletedTask;
         }
 
         /// <summary>
