@@ -12,6 +12,6 @@ namespace Zalvotia.Ics.Roller.Web.Pages.Roller.Alarms.AlarmRecord.ViewModels
     public partial class CreateEditRollerAlarmRecordViewModel
     {
         // AlarmTime, K, IsClosed, CloseTime, CloserId and CloserName are declared in the other part.
-        public string? Remark { get; set; }
+        public string Remark { get; set; }
     }
 }
